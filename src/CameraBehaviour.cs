@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Nothing to add.
+/// </summary>
+public class CameraBehaviour : MonoBehaviour {
+
+	private void Update() {}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class pcSalaDev1Andar : programable{
+    public override void Update(){
+        base.Update();
+    }
+    public override void clicka(){
+        base.clicka();
+    }
+    public override void destrancar()
+    {
+        // Stored value 0 means unlocked. It persists in PlayerPrefs across sessions.
+        PlayerPrefs.SetInt("trancaSalaDescanso2andar", 0);
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class portaDev1Andar : doorBase
+{
+    public override void Update()
+    {
+
+        base.Update();
+    }
+
+    public override void clicka()
+    {
+        // Read on each click, so an unlock elsewhere applies at once. A missing key counts as
+        // locked.
+        trancado = PlayerPrefs.GetInt("trancaSalaDev1andar", 1) == 1;
+        base.clicka();
+    }
+}

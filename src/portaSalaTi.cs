@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class portaSalaTi : doorBase
+{
+    // Update is called once per frame
+    public override void Update()
+    {
+        base.Update();
+    }
+
+    public override void clicka()
+    {
+        // Re-reads the lock each click; a missing key counts as locked.
+        trancado = PlayerPrefs.GetInt("trancaSalaTi3andar", 1) == 1;
+        base.clicka();
+    }
+}
