@@ -41,6 +41,7 @@ public class animacaoPlayerInicial : MonoBehaviour
         this.c.gameObject.SetActive(false);
         andar.gameObject.SetActive(true);
         player.GetComponent<Animator>().SetBool("acordando", true);
+        StartCoroutine(delay());
     }
 
     /// <summary>

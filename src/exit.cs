@@ -20,8 +20,8 @@ public class exit : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey fires every frame while held, so one press can call Back repeatedly.
-        if (Input.GetKey("escape"))
+        // GetKeyDown fires once per press, so the press that leaves a floor does not also quit the menu.
+        if (Input.GetKeyDown("escape"))
         {
             if (scene.name == "newMenu")
                 Application.Quit();
