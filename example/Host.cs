@@ -44,7 +44,6 @@ public static class Host
         string[] w = line.Split('#')[0].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         if (w.Length == 0) return true;
         int frames = 1;
-        string held = null;
         try
         {
             GameObject g = w[0] == "click" || w[0] == "drag" || w[0] == "set" ? Find(w[1]) : null;
@@ -56,7 +55,7 @@ public static class Host
                     else
                     {
                         Input.mousePosition = ScreenPoint(g);
-                        Input.Press(held = "Fire1");
+                        Input.Press("Fire1");
                     }
                     break;
                 case "drag":
@@ -66,7 +65,7 @@ public static class Host
                     break;
                 case "key":
                     // Down for 0.1 s, as a person presses it.
-                    Input.Press(held = w[1]);
+                    Input.Press(w[1]);
                     frames = 5;
                     break;
                 case "axis":
@@ -105,7 +104,6 @@ public static class Host
             return true;
         }
         bool running = Frames(frames);
-        if (held != null) Input.Release(held);
         Input.axes.Clear();
         return running;
     }

@@ -25,12 +25,11 @@ public class RuleTests : Session
     {
         Play("load " + floor);
         new newGame().ResetGame();
-        var before = PlayerPrefs.All.ToList();
-        // The terminal's lock needs the keyboard; it is given after the snapshot, so only the lock shows.
+        // The terminal lifts its lock only once the keyboard is there.
         if (puzzle.StartsWith("terminal")) PlayerPrefs.SetInt("tecladoSerial", 1);
+        var before = PlayerPrefs.All.ToList();
         Find(puzzle).GetComponent<programable>().destrancar();
-        var changed = PlayerPrefs.All.Except(before).Select(p => p.Key).Where(k => k != "tecladoSerial" || !puzzle.StartsWith("terminal"));
-        Assert.Equal(keys, string.Join(" ", changed));
+        Assert.Equal(keys, string.Join(" ", PlayerPrefs.All.Except(before).Select(p => p.Key)));
     }
 
     [Theory]
