@@ -63,7 +63,7 @@ public class baseCanvas {
         instantiateCanvas();
         codeForm.AddComponent<CanvasScaler>();
         codeForm.GetComponent<CanvasScaler>().uiScaleMode = CanvasScaler.ScaleMode.ScaleWithScreenSize;
-        codeForm.GetComponent<CanvasScaler>().referenceResolution.Set(1920, 1080);
+        codeForm.GetComponent<CanvasScaler>().referenceResolution = new Vector2(1920, 1080);
         codeForm.GetComponent<CanvasScaler>().screenMatchMode = CanvasScaler.ScreenMatchMode.MatchWidthOrHeight;
         // Without the raycaster, clicks and drags never reach the buttons or the blocks.
         codeForm.AddComponent<GraphicRaycaster>();
@@ -95,7 +95,7 @@ public class baseCanvas {
         buttonPlay.AddComponent<RectTransform>();
         // Set while still unparented; SetParent with worldPositionStays false then keeps it as the
         // local offset.
-        buttonPlay.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(-85, 85, 0), new Quaternion(0, 0, 0, 0));
+        buttonPlay.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(-85, 85, 0), Quaternion.identity);
         // Anchored to the bottom-right corner, so it stays in that corner at any screen size.
         buttonPlay.GetComponent<RectTransform>().anchorMin = new Vector2(1f, 0f);
         buttonPlay.GetComponent<RectTransform>().anchorMax = new Vector2(1f, 0f);
@@ -111,7 +111,7 @@ public class baseCanvas {
         GameObject buttonBack = new GameObject("buttonBack");
         buttonBack.AddComponent<CanvasRenderer>();
         buttonBack.AddComponent<RectTransform>();
-        buttonBack.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(35, 25, 0), new Quaternion(0, 0, 0, 0));
+        buttonBack.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(35, 25, 0), Quaternion.identity);
         // Anchor and pivot are both bottom-left, so the offset is measured from that corner.
         buttonBack.GetComponent<RectTransform>().anchorMin = new Vector2(0f, 0f);
         buttonBack.GetComponent<RectTransform>().anchorMax = new Vector2(0f, 0f);

@@ -36,7 +36,7 @@ public class baseCodeBlocks: baseCanvas {
         // 760.
         topPanel.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, 750.82f);
         topPanel.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, 180);
-        topPanel.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(0, 90, 0), new Quaternion(0, 0, 0, 0));
+        topPanel.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(0, 90, 0), Quaternion.identity);
         setGridLayoutGroup(topPanel);
         instantiateSlots(topPanel, false);
         topPanel.transform.SetParent(panel.transform, false);
@@ -48,7 +48,7 @@ public class baseCodeBlocks: baseCanvas {
         botPanel.AddComponent<RectTransform>();
         botPanel.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, 750.82f);
         botPanel.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, 200);
-        botPanel.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(0, -105, 0), new Quaternion(0, 0, 0, 0));
+        botPanel.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(0, -105, 0), Quaternion.identity);
         setGridLayoutGroup(botPanel);
         instantiateSlots(botPanel, true);
         // Only the bottom slots get blocks; the top slots start empty.

@@ -34,7 +34,7 @@ public class baseDialogos: baseCanvas {
         // Success mode is a short centred line at y 90, leaving room for the image below. A
         // dialogue is 400 high and top-left aligned.
         TxtBase.GetComponent<RectTransform>().SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, correto ? 200 : 400);
-        TxtBase.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(0, correto ? 90 : -20, 0), new Quaternion(0, 0, 0, 0));
+        TxtBase.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(0, correto ? 90 : -20, 0), Quaternion.identity);
         Text dialogo = TxtBase.AddComponent<Text>();
         dialogo.name = "dialogo";
         // An unknown key gives an empty string, so the panel shows no text.

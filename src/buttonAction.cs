@@ -12,9 +12,9 @@ public class buttonAction : MonoBehaviour
     {
         item = player.GetComponent<detect>().item;
 
-        if (item != null)
+        // A touched wall or floor has no interactable component, so the press does nothing.
+        if (item != null && item.GetComponent<interactable>() != null)
         {
-            // Assumes the touched object has an interactable component.
             item.GetComponent<interactable>().clicka();
         }
     }

@@ -14,12 +14,6 @@ namespace UnityEngine
             this.x = x;
             this.y = y;
         }
-
-        public void Set(float newX, float newY)
-        {
-            x = newX;
-            y = newY;
-        }
     }
 
     public struct Vector3

@@ -193,8 +193,11 @@ public class JobTests : Session
     {
         Play("click jogar", "click acordar", "click noteSalaTi3Andar", "wait 6", "click noteSalaTi3Andar");
         Assert.Contains("'Hello World'", Text("dialogo"));
+        Assert.Equal(new Vector2(1920, 1080), Find("codeForm").GetComponent<CanvasScaler>().referenceResolution);
+        Assert.All(new[] { "dialogo", "buttonPlay", "buttonBack" }, n => Assert.True(Find(n).transform.rotation == Quaternion.identity, n));
         Play("click buttonPlay");
         Assert.Equal(3, Find("botPanel").transform.childCount);
+        Assert.All(new[] { "topPanel", "botPanel" }, n => Assert.True(Find(n).transform.rotation == Quaternion.identity, n));
         DropAll();
         Play("click buttonPlay");
         Assert.Equal("codigo compilado com sucesso.", Text("dialogo"));
