@@ -6,12 +6,12 @@ public class Block : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHan
     /// <summary>
     /// Static, so Slot.OnDrop knows which block is being dropped. It is null between drags.
     /// </summary>
-    public static GameObject itemBeginDragged;
+    public static GameObject itemBeingDragged;
     Vector3 startPosition;
     Transform startParent;
 
     public void OnBeginDrag(PointerEventData eventData) {
-        itemBeginDragged = gameObject;
+        itemBeingDragged = gameObject;
         startPosition = transform.position;
         startParent = transform.parent;
         // The dragged block stops catching raycasts, so the drop reaches the slot under the
@@ -25,7 +25,7 @@ public class Block : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHan
     }
 
     public void OnEndDrag(PointerEventData eventData) {
-        itemBeginDragged = null;
+        itemBeingDragged = null;
         GetComponent<CanvasGroup>().blocksRaycasts = true;
 
         // Still under its old parent means no slot took it, so the block snaps back.

@@ -19,7 +19,7 @@ public class Slot : MonoBehaviour, IDropHandler {
     public void OnDrop(PointerEventData eventData) {
         // Only an empty slot takes a block; one block per slot.
         if (!Item) {
-            Block.itemBeginDragged.transform.SetParent(transform);
+            Block.itemBeingDragged.transform.SetParent(transform);
         }
     }
 }
