@@ -100,20 +100,20 @@ public class baseCodeBlocks: baseCanvas {
         }
     }
 
-    void instantiateBlocks(GameObject APanel) {
-        GameObject block = new GameObject("block_" + APanel.GetComponent<Slot>().comando.Replace("'", string.Empty));
+    void instantiateBlocks(GameObject ASlot) {
+        GameObject block = new GameObject("block_" + ASlot.GetComponent<Slot>().comando.Replace("'", string.Empty));
         block.AddComponent<CanvasRenderer>();
         block.AddComponent<RectTransform>();
         block.AddComponent<CanvasGroup>();
         block.AddComponent<Block>();
         // The block's text is what gets compared with the target slot in validate.
-        block.GetComponent<Block>().comando = APanel.GetComponent<Slot>().comando;
+        block.GetComponent<Block>().comando = ASlot.GetComponent<Slot>().comando;
         setText(block, block.GetComponent<Block>().comando);
-        block.transform.SetParent(APanel.transform, false);
+        block.transform.SetParent(ASlot.transform, false);
     }
 
-    void setText(GameObject APanel, string AText) {
-        Text label = APanel.AddComponent<Text>();
+    void setText(GameObject ABlock, string AText) {
+        Text label = ABlock.AddComponent<Text>();
         label.text = AText;
         label.font = blockFont;
         label.fontSize = 35;
