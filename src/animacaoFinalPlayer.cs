@@ -42,6 +42,6 @@ public class animacaoFinalPlayer : MonoBehaviour
         yield return new WaitForSecondsRealtime(1.5f);
         GetComponent<Animator>().SetBool("idle", false);
         yield return new WaitForSecondsRealtime(1.5f);
-        UnityEngine.SceneManagement.SceneManager.LoadScene("newCredito");
+        SceneManager.LoadScene("newCredito");
     }
 }

@@ -17,13 +17,13 @@ public class animacaoPlayerInicial : MonoBehaviour
         newGame = PlayerPrefs.GetInt("trancaSalaTi3andar", 1) == 1;
         if (newGame)
         {
-            this.c.gameObject.SetActive(true);
-            andar.gameObject.SetActive(false);
+            c.gameObject.SetActive(true);
+            andar.SetActive(false);
         }
         else
         {
-            this.c.gameObject.SetActive(false);
-            andar.gameObject.SetActive(true);
+            c.gameObject.SetActive(false);
+            andar.SetActive(true);
         }
     }
 
@@ -38,8 +38,8 @@ public class animacaoPlayerInicial : MonoBehaviour
     /// </summary>
     public void click()
     {
-        this.c.gameObject.SetActive(false);
-        andar.gameObject.SetActive(true);
+        c.gameObject.SetActive(false);
+        andar.SetActive(true);
         player.GetComponent<Animator>().SetBool("acordando", true);
         StartCoroutine(delay());
     }

@@ -118,12 +118,11 @@ public class baseCodeBlocks: baseCanvas {
         label.font = blockFont;
         label.fontSize = 35;
         label.alignment = TextAnchor.MiddleCenter;
-        int i = 0;
         // First match wins: keywords, then anything with a quote, then integers such as 0 or -3,
         // then the rest.
         if (BlueWords.Contains(AText)) label.color = Color.blue;
         else if (AText.Contains("'")) label.color = Color.red;
-        else if (int.TryParse(AText, out i)) label.color = Color.green;
+        else if (int.TryParse(AText, out _)) label.color = Color.green;
         else label.color = Color.white;
     }
 

@@ -26,7 +26,7 @@ public class interactable : MonoBehaviour
 
             if (Input.GetButtonDown("Fire1"))
             {
-                col = gameObject.transform.GetComponent<Collider>();
+                col = GetComponent<Collider>();
 
                 // Needs both a collider hit within 100 units and the player inside the trigger.
                 if (col.Raycast(ray, out RaycastHit hit, 100) && ativo)

@@ -21,9 +21,7 @@ public class portaSaidaTerreo : programable
         {
             base.clicka();
             // Assumes the base click has just created an object named "dialogo" holding a Text.
-            var t = GameObject.Find("dialogo");
-            var tt = t.GetComponent<Text>();
-            tt.alignment = TextAnchor.MiddleCenter;
+            GameObject.Find("dialogo").GetComponent<Text>().alignment = TextAnchor.MiddleCenter;
         }
     }
 
