@@ -113,9 +113,9 @@ public class baseCanvas {
         buttonBack.AddComponent<RectTransform>();
         buttonBack.GetComponent<RectTransform>().SetPositionAndRotation(new Vector3(35, 25, 0), Quaternion.identity);
         // Anchor and pivot are both bottom-left, so the offset is measured from that corner.
-        buttonBack.GetComponent<RectTransform>().anchorMin = new Vector2(0f, 0f);
-        buttonBack.GetComponent<RectTransform>().anchorMax = new Vector2(0f, 0f);
-        buttonBack.GetComponent<RectTransform>().pivot = new Vector2(0f, 0f);
+        buttonBack.GetComponent<RectTransform>().anchorMin = Vector2.zero;
+        buttonBack.GetComponent<RectTransform>().anchorMax = Vector2.zero;
+        buttonBack.GetComponent<RectTransform>().pivot = Vector2.zero;
         Image image = buttonBack.AddComponent<Image>();
         image.sprite = btnBack;
         Button button = buttonBack.AddComponent<Button>();

@@ -87,7 +87,7 @@ public class baseCodeBlocks: baseCanvas {
             slot.AddComponent<GridLayoutGroup>();
             // 90 inside a 100 cell, so the child block fills the slot with a margin.
             slot.GetComponent<GridLayoutGroup>().cellSize = new Vector2(90, 90);
-            slot.GetComponent<GridLayoutGroup>().spacing = new Vector2(0, 0);
+            slot.GetComponent<GridLayoutGroup>().spacing = Vector2.zero;
             slot.GetComponent<GridLayoutGroup>().startCorner = GridLayoutGroup.Corner.UpperLeft;
             slot.GetComponent<GridLayoutGroup>().startAxis = GridLayoutGroup.Axis.Horizontal;
             slot.GetComponent<GridLayoutGroup>().childAlignment = TextAnchor.MiddleCenter;
