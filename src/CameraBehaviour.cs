@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Nothing to add.
-/// </summary>
 public class CameraBehaviour : MonoBehaviour {
 
 	private void Update() {}
